@@ -1,0 +1,8 @@
+using Obsalin.Shared;
+
+namespace Obsalin
+{
+    public partial class FrmFindjobCoKr : FrmWithCallBack
+    {
+    }
+}
