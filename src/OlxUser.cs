@@ -7,4 +7,8 @@ namespace Obsalin
         /// </summary>
         public OlxUserData data { get; set; }
     }
+
+    public class OlxUserData
+    {
+    }
 }
