@@ -1,5 +1,6 @@
 // Stand-in for the SunnyUI control library (Sunny.UI), which no registry here serves:
-// each type is the plain WinForms control it stands for.
+// each type is the plain WinForms control it stands for. UILabel keeps its text itself, as a drawn label
+// does, since Mono's X11 window titles cannot hold the lone surrogates of the hidden strings.
 using System;
 using System.Windows.Forms;
 
