@@ -57,7 +57,7 @@ namespace Obsalin
             BtnExportToExcel.Visible = Result.Datas.Count > 0;
             timerSaveSetting.Enabled = timerSaveToDb.Enabled = false;
 
-            Session.LastUpdate = DateTime.Now;
+            Session.LastUpdate = DateTime.UtcNow;
             SaveSession(false);
         }
 

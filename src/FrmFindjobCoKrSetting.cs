@@ -117,7 +117,7 @@ namespace Obsalin
                 Session.Cfg.IntervalDetailMax = Convert.ToInt32(IntervalDetailMax.Text);
                 Session.Cfg.FilterUrls = FilterUrls.Text;
 
-                Session.LastUpdate = DateTime.Now;
+                Session.LastUpdate = DateTime.UtcNow;
             }
             catch (Exception ex)
             {
@@ -165,7 +165,7 @@ namespace Obsalin
             this.LblOptions.Text = ct.Options;
             this.IsSaveOnlyHasPhone.Text = ct.IsSaveOnlyHasPhone;
             this.LblInterval.Text = ct.Interval;
-            this.LblIntervalList.Text = ct.GetDetail;
+            this.LblIntervalList.Text = ct.GetList;
             this.LblIntervalNextPage.Text = ct.NextPage;
             this.LblIntervalDetail.Text = ct.GetDetail;
             this.LblSecond1.Text = ct.Seconds;
