@@ -48,7 +48,7 @@ namespace Obsalin
             Tab1.TabPages.AddRange(new[] { TabOptions, TabFilters });
             ClientSize = new Size(480, 480);
             Controls.Add(Tab1);
-            Load += FrmInstagramSetting_Load;
+            Load += FrmFindjobCoKrSetting_Load;
             PhoneFormat.SelectedIndexChanged += PhoneFormat_SelectedIndexChanged;
             FilterPhoneInitial.TextChanged += FilterPhoneInitial_TextChanged;
             IsSaveOnlyHasPhone.CheckedChanged += IsSaveOnlyHasPhone_CheckedChanged;

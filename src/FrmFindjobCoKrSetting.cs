@@ -70,7 +70,7 @@ namespace Obsalin
                 this.SetFilterPhoneInitial();
         }
 
-        private void FrmInstagramSetting_Load(object sender, EventArgs e)
+        private void FrmFindjobCoKrSetting_Load(object sender, EventArgs e)
         {
             this.SetCfg(Session.Cfg);
             this.SdhInit = true;
