@@ -79,8 +79,7 @@ namespace Obsalin
 
         private void BtnReset_Click(object sender, EventArgs e)
         {
-            var cfg = new AppSettings();
-            this.SetCfg(cfg);
+            this.SetCfg(new AppSettings());
         }
 
         private void IsSaveOnlyHasPhone_CheckedChanged(object sender, EventArgs e)
@@ -185,8 +184,7 @@ namespace Obsalin
 
                 if (!string.IsNullOrEmpty(this.PhoneFormat.Text) && !string.IsNullOrEmpty(this.FilterPhoneInitial.Text))
                 {
-                    string format = this.PhoneFormat.Text;
-                    string init = StringHelper.GetBetween(format, "歐", "ꑱ");
+                    string init = StringHelper.GetBetween(this.PhoneFormat.Text, "歐", "ꑱ");
 
                     if (!string.IsNullOrEmpty(this.FilterPhoneInitial.Text))
                     {
